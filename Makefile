@@ -8,4 +8,3 @@ stubs/modemlines.so: stubs/modemlines.c
 
 check: all
 	bash tests/run
-
