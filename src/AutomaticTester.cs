@@ -31,7 +31,7 @@ public  class AutoMaticTester
 			SerialPort port = new SerialPort("/dev/ttyUSB0");
 			string [] ports = SerialPort.GetPortNames();
 			
-			Console.WriteLine(ports[1]);
+			if (ports.Length > 1) Console.WriteLine(ports[1]);
 
 			Console.WriteLine(port.PortName);
 			port.BaudRate = 9600;
